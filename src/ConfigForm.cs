@@ -73,8 +73,7 @@ namespace TMGConfiguration {
             // so LogLevel must be -1 to 4 or this assignment throws.
             drpLogLevel.SelectedIndex = settings.LogLevel;
             // btnLogFile is set here as well, because LogTypeChanged runs only when rbLogFile's
-            // state actually changes; that handler ignores initialising and also writes LogDebug
-            // back.
+            // state actually changes.
             if (settings.LogDebug) {
                 rbLogDebug.Checked = true;
                 btnLogFile.Enabled = false;
@@ -426,13 +425,17 @@ namespace TMGConfiguration {
         /// </summary>
         private void LogTypeChanged(object sender, EventArgs e) {
             btnLogFile.Enabled = rbLogFile.Checked;
-            settings.LogDebug = rbLogDebug.Checked;
+            if (!initialising) {
+                settings.LogDebug = rbLogDebug.Checked;
+            }
         }
 
         private void LogLevelSelectedIndexChanged(object sender, EventArgs e) {
             // Stores the index itself, so the drop-down order defines the level numbers: Off is 0
             // through Debug 4.
-            settings.LogLevel = drpLogLevel.SelectedIndex;
+            if (!initialising) {
+                settings.LogLevel = drpLogLevel.SelectedIndex;
+            }
         }
     }
 }

@@ -318,8 +318,9 @@ namespace TMGConfiguration
                 foreach (string subKey in subKeys)
                 {
                     // Only subkeys named with the Application_ prefix become application entries;
-                    // other subkeys are ignored while loading.
-                    if (subKey.StartsWith(APPLICATIONS_KEY))
+                    // other subkeys are ignored while loading. Key names ignore case, as the
+                    // registry does.
+                    if (subKey.StartsWith(APPLICATIONS_KEY, StringComparison.OrdinalIgnoreCase))
                     {
                         using (RegistryKey appKey = key.OpenSubKey(subKey))
                         {
@@ -767,6 +768,7 @@ namespace TMGConfiguration
             set
             {
                 this.logFile = value;
+                this.IsDirty = true;
             }
         }
 
@@ -777,7 +779,7 @@ namespace TMGConfiguration
             get { return (this.logOptions & 0x07); }
             // The debug bit is kept and the new level added to it: options 0x0B set to level 5
             // give 0x08 + 5 = 0x0D.
-            set { this.logOptions = (this.logOptions & 0x08) + value; }
+            set { this.logOptions = (this.logOptions & 0x08) + value; this.IsDirty = true; }
         }
 
         public bool LogDebug
@@ -796,6 +798,7 @@ namespace TMGConfiguration
                     // Clearing keeps only the low three bits, so 0x0D becomes 0x05.
                     this.logOptions &= 0x07;
                 }
+                this.IsDirty = true;
             }
         }
 

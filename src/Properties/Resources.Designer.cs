@@ -167,6 +167,15 @@ namespace TMGConfiguration.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string for the filter caption.
+        /// </summary>
+        internal static string PINsafe_Filter {
+            get {
+                return ResourceManager.GetString("PINsafe_Filter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string for the filter title.
         /// </summary>
         internal static string RenreTra_Filter {
