@@ -48,22 +48,19 @@ namespace TMGConfiguration.Tests
 
         public static object Call(object target, string name, params object[] args)
         {
-            try
-            {
-                return target.GetType().GetMethod(name, ANY_MEMBER).Invoke(target, args);
-            }
-            catch (TargetInvocationException ex)
-            {
-                ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-                throw;
-            }
+            return Invoke(target.GetType(), target, name, args);
         }
 
         public static object CallStatic(Type type, string name, params object[] args)
         {
+            return Invoke(type, null, name, args);
+        }
+
+        private static object Invoke(Type type, object target, string name, object[] args)
+        {
             try
             {
-                return type.GetMethod(name, ANY_MEMBER).Invoke(null, args);
+                return type.GetMethod(name, ANY_MEMBER).Invoke(target, args);
             }
             catch (TargetInvocationException ex)
             {
