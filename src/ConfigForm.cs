@@ -27,8 +27,8 @@ namespace TMGConfiguration {
         /// </summary>
         private bool initialising;
         /// <summary>
-        /// Set once the user edits the secret box; until then the confirm box is not compared,
-        /// because ShowSettings never fills it.
+        /// Set once the user edits the secret box and cleared by Reset; until then the confirm box
+        /// is not compared, because ShowSettings never fills it.
         /// </summary>
         private bool secretChanged;
 
@@ -137,9 +137,11 @@ namespace TMGConfiguration {
             if (MessageBox.Show(Properties.Resources.RESTORE_SETTINGS, Properties.Resources.APP_TITLE, MessageBoxButtons.YesNo,
                                 MessageBoxIcon.Question) == DialogResult.Yes) {
                 // Rereads stored values into the same Settings object, discarding in-memory edits,
-                // then refreshes every control.
+                // then refreshes every control; a discarded secret edit no longer needs confirming.
                 settings.LoadSettings();
                 ShowSettings();
+                secretChanged = false;
+                txtSecret2.Text = string.Empty;
             }
         }
 
@@ -326,9 +328,11 @@ namespace TMGConfiguration {
                 Application = application
             };
             if (dlg.ShowDialog(this) != DialogResult.OK) {
+                dlg.Dispose();
                 return;
             }
             application = dlg.Application;
+            dlg.Dispose();
             if (application == null) {
                 MessageBox.Show(Properties.Resources.INVALID_APPLICATION, Properties.Resources.APPLICATION_ERROR, MessageBoxButtons.OK,
                                 MessageBoxIcon.Error);
@@ -356,9 +360,11 @@ namespace TMGConfiguration {
                 Application = application
             };
             if (dlg.ShowDialog(this) != DialogResult.OK) {
+                dlg.Dispose();
                 return;
             }
             application = dlg.Application;
+            dlg.Dispose();
             if (application == null) {
                 MessageBox.Show(Properties.Resources.INVALID_APPLICATION, Properties.Resources.APPLICATION_ERROR, MessageBoxButtons.OK,
                                 MessageBoxIcon.Error);

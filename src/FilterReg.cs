@@ -1,7 +1,7 @@
 /*
  * Starts in register or unregister mode depending on the registration type read from Settings in
  * the constructor. In register mode, BtnApplyClick picks one of the Register helpers from the
- * checked radio button, shows its result text, and stores the matching registration type. In
+ * checked radio button, shows its result text, and stores the registration type on success. In
  * unregister mode, it calls Unregister and resets the stored type when that returns true. The
  * register helpers share a pattern: they walk the TMG COM object chain down to a web filter
  * collection, add the filter, and save. Before each step they set a result text, so that a failure
@@ -32,7 +32,7 @@ namespace TMGConfiguration
 		private Label lblUnregister;
 		/// <summary>
 		/// Holds the persisted registration type: read in the constructor to pick the mode and
-		/// rewritten by BtnApplyClick after a registration or a successful unregister.
+		/// rewritten by BtnApplyClick after a successful registration or unregister.
 		/// </summary>
 		private readonly Settings settings = new Settings();
 
@@ -181,9 +181,10 @@ namespace TMGConfiguration
 			result = "TMG Server not found";
 			exists = false;
 			
+			IFPC2 fpc = null;
 			try
 			{
-				IFPC2 fpc = new FPCClass();
+				fpc = new FPCClass();
 				result = "Cannot connect to configuration storage server";
 				// Connects to the configuration storage server; the Enterprise and Arrays reads
 				// below depend on this connection.
@@ -281,7 +282,6 @@ namespace TMGConfiguration
 				
 					result = exists ? "Filter already registered" : "Filter registered";
 				}
-				fpc.DisconnectFromConfigurationStorageServer();
 				return true;
 			}
 			catch (Exception)
@@ -290,6 +290,15 @@ namespace TMGConfiguration
 				// last step text and a fixed line are returned.
 				result = result + "\nError connecting to Enterprise";
 				return false;
+			}
+			finally
+			{
+				// Disconnects on every exit path, the early false returns included.
+				try
+				{
+					fpc.DisconnectFromConfigurationStorageServer();
+				}
+				catch { }
 			}
 		}
 		
@@ -468,10 +477,13 @@ namespace TMGConfiguration
 					
 					MessageBox.Show(result, Resources.RenreTra_Filter, MessageBoxButtons.OK, success ? MessageBoxIcon.Information : MessageBoxIcon.Stop);
 					
-					// Storing the type makes the next opening of the dialog start in unregister
-					// mode.
-					settings.RegType = regType;
-					settings.SaveSettings();
+					// Storing the type after a successful registration makes the next opening of
+					// the dialog start in unregister mode.
+					if (success)
+					{
+						settings.RegType = regType;
+						settings.SaveSettings();
+					}
 				}
 				else
 				{

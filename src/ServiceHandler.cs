@@ -23,14 +23,25 @@ namespace TMGConfiguration
 
 		static private ServiceController GetServiceController()
 		{
+			ServiceController sc = null;
 			try
 			{
 				// A null return is what every other member treats as the service not existing.
-				return new ServiceController(SERVICE_NAME);
+				sc = new ServiceController(SERVICE_NAME);
+				// The constructor does not look the service up; reading Status does, and throws
+				// InvalidOperationException when it is not installed.
+				ServiceControllerStatus status = sc.Status;
+				return sc;
 			}
 			catch (ArgumentException aex)
 			{
 				// service does not exist
+				return null;
+			}
+			catch (InvalidOperationException)
+			{
+				// service does not exist
+				sc.Dispose();
 				return null;
 			}
 		}

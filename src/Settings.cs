@@ -4,8 +4,8 @@
  * fallback default and rebuilds the application list from subkeys whose names start with
  * Application_. Property setters change fields and raise IsDirty, and SaveSettings writes
  * everything back and clears the flag. Booleans are stored as DWORD 1 or 0 and read back through
- * GetRegistryBool. When the key does not exist, SetDefaults creates it with default values instead
- * of reading.
+ * GetRegistryBool. When the key does not exist, SetDefaults creates it with default values, which
+ * are then read.
  */
 using System;
 using System.Collections.Generic;
@@ -258,7 +258,7 @@ namespace TMGConfiguration
         public Settings()
         {
             // Loading here means a new instance reflects the registry as it is at creation time,
-            // with IsDirty false when the key exists.
+            // with IsDirty false.
             this.LoadSettings();
         }
         /// <summary>
@@ -272,9 +272,10 @@ namespace TMGConfiguration
             {
                 if (key == null)
                 {
-                    // This path writes the default values into a newly created key and returns
-                    // without reading them back into this object's fields.
+                    // This path writes the default values into a newly created key and then reads
+                    // them back into this object's fields.
                     Settings.SetDefaults();
+                    this.LoadSettings();
                     return;
                 }
 

@@ -59,8 +59,8 @@ namespace TMGConfiguration
 		/// <returns>The Application found, or null</returns>
 		private TMGApplication FindEqualApplication(TMGApplication app)
 		{
-			// Returns a separate instance with the same host and port, or null when there is none
-			// or when the scan reaches app itself first.
+			// Returns the first entry that is app itself or has the same host and port, or null
+			// when there is none.
 			if (app == null)
 			{
 				return null;
@@ -71,7 +71,7 @@ namespace TMGConfiguration
 				if (object.ReferenceEquals(app, testApp))
 				{
 					// the application already exists in the list
-					return null;
+					return testApp;
 				}
 				if (app.IsEqualTo(testApp))
 				{
@@ -100,7 +100,7 @@ namespace TMGConfiguration
 			TMGApplication testApp = FindEqualApplication(app);
 			if (testApp != null)
 			{
-				// the application already exists in a separate instance in the configuration
+				// the application already exists in the configuration
 				return testApp;
 			}
 			apps.Add(app);

@@ -61,6 +61,17 @@ namespace TMGConfiguration.Tests
                 Assert.True(Control<CheckBox>(form, "chkShowPinpad").Checked);
                 Assert.False(Control<CheckBox>(form, "chkShowTURing").Checked);
                 Assert.False(FormSettings(form).IsDirty);
+
+                // A confirmed secret edit that Reset discarded does not block the next Save.
+                TextBox secret = Control<TextBox>(form, "txtSecret");
+                secret.Text = "changed";
+                secret.Modified = true;
+                TestSupport.Call(form, "TxtSecretValidating", secret, new CancelEventArgs());
+                Control<TextBox>(form, "txtSecret2").Text = "changed";
+                TestSupport.Answering(() => TestSupport.Call(form, "BtnResetClick", form, EventArgs.Empty), DialogResult.Yes);
+                Assert.Equal(new[] { Resources.SETTINGS_SAVED },
+                    TestSupport.Answering(() => TestSupport.Call(form, "SaveSettings"), DialogResult.No));
+                Assert.Equal("secret", new Settings().Secret);
             }
         }
 

@@ -17,11 +17,17 @@ namespace TMGConfiguration.Tests
             Settings first = new Settings();
 
             Assert.Equal(FilterRegistrationType.NotRegistered, first.RegType);
+            // The first instance holds the defaults it wrote, so it can be edited and saved.
+            Assert.Equal("localhost", first.Server);
+            first.Authenticate = false;
+            first.SaveSettings();
+
             Settings next = new Settings();
             Assert.Equal("localhost", next.Server);
             Assert.Equal(8080, next.Port);
             Assert.Equal("secret", next.Secret);
             Assert.True(next.SSL);
+            Assert.False(next.Authenticate);
             Assert.False(next.IsDirty);
         }
 

@@ -13,6 +13,7 @@ namespace TMGConfiguration.Tests
 
             TMGApplication again = new TMGApplication("WEB", "443");
             Assert.Same(web, list.AddApplication(again));
+            Assert.Same(web, list.AddApplication(web));
             Assert.Equal(1, list.ApplicationCount);
         }
 
