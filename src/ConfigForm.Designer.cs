@@ -337,7 +337,7 @@ namespace TMGConfiguration {
             this.chkAllowNonPINsafe.TabIndex = 3;
             this.chkAllowNonPINsafe.Text = "Allow non-PINsafe users";
             this.chkAllowNonPINsafe.UseVisualStyleBackColor = true;
-            this.chkAllowNonPINsafe.CheckedChanged += new System.EventHandler(this.ChkAllowNonPiNsafeCheckedChanged);
+            this.chkAllowNonPINsafe.CheckedChanged += new System.EventHandler(this.ChkAllowNonPINsafeCheckedChanged);
             // 
             // chkIgnoreDomain
             // 

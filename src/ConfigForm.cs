@@ -67,7 +67,7 @@ namespace TMGConfiguration {
             chkIgnoreDomainSuffix.Checked = settings.IgnoreDomainSuffix;
             chkAllowNonPINsafe.Checked = settings.AllowNonPINsafeUsers;
             chkUseDualChannel.Checked = settings.ShowDualChannel;
-            chkShowTURing.Checked = settings.ShowTuRing;
+            chkShowTURing.Checked = settings.ShowTURing;
             chkShowPinpad.Checked = settings.ShowPinpad;
             // SelectedIndex follows the drop-down order Off, Error, Warning, Information, Debug,
             // so LogLevel must be -1 to 4 or this assignment throws.
@@ -253,7 +253,7 @@ namespace TMGConfiguration {
             }
         }
 
-        private void ChkAllowNonPiNsafeCheckedChanged(object sender, EventArgs e) {
+        private void ChkAllowNonPINsafeCheckedChanged(object sender, EventArgs e) {
             if (!initialising) {
                 settings.AllowNonPINsafeUsers = chkAllowNonPINsafe.Checked;
             }
@@ -267,7 +267,7 @@ namespace TMGConfiguration {
 
         private void ChkShowTURingCheckedChanged(object sender, EventArgs e) {
             if (!initialising) {
-                settings.ShowTuRing = chkShowTURing.Checked;
+                settings.ShowTURing = chkShowTURing.Checked;
                 // Checking TURing unchecks PinPad, whose handler then records ShowPinpad as false,
                 // so user edits never leave both on. Unchecking either one leaves the other alone.
                 if (chkShowTURing.Checked) {
@@ -320,7 +320,7 @@ namespace TMGConfiguration {
                 UsePINsafe = settings.Authenticate,
                 AllowUnknownUsers = settings.AllowNonPINsafeUsers,
                 Secret = settings.Secret,
-                ShowTURing = settings.ShowTuRing,
+                ShowTURing = settings.ShowTURing,
                 ShowDC = settings.ShowDualChannel,
                 IgnoreDomain = settings.IgnoreDomain
             };

@@ -744,7 +744,7 @@ namespace TMGConfiguration
         /// <summary>
         /// Show the TURing image on the login box
         /// </summary>
-        public bool ShowTuRing
+        public bool ShowTURing
         {
             get
             {

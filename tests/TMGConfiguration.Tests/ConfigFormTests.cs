@@ -41,7 +41,7 @@ namespace TMGConfiguration.Tests
             Settings stored = new Settings();
             stored.Server = "auth.example.test";
             stored.ShowPinpad = true;
-            stored.ShowTuRing = false;
+            stored.ShowTURing = false;
             stored.AddApplication(new TMGApplication("web", "443"));
             stored.SaveSettings();
 

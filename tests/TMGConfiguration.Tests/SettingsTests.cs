@@ -44,7 +44,7 @@ namespace TMGConfiguration.Tests
             settings.Secret = "shared";
             settings.IgnoreDomainSuffix = true;
             settings.ShowPinpad = true;
-            settings.ShowTuRing = false;
+            settings.ShowTURing = false;
             settings.RegType = FilterRegistrationType.ArrayMember;
             settings.AddApplication(new TMGApplication("web", "443") { Secret = "websecret", ShowDC = true });
             settings.AddApplication(new TMGApplication("", "8080"));
@@ -59,7 +59,7 @@ namespace TMGConfiguration.Tests
             Assert.Equal("shared", read.Secret);
             Assert.True(read.IgnoreDomainSuffix);
             Assert.True(read.ShowPinpad);
-            Assert.False(read.ShowTuRing);
+            Assert.False(read.ShowTURing);
             Assert.Equal(FilterRegistrationType.ArrayMember, read.RegType);
             // The list follows the order the registry gives the subkeys in.
             Assert.Equal(new[] { "<ANY>:8080", "web:443" }, read.ApplicationDescriptions.OrderBy(d => d));
