@@ -79,42 +79,42 @@ namespace TMGConfiguration
 		/// The constructor for specific Applications
 		/// </summary>
 		/// <param name="host"></param>
-		/// <param name="p"></param>
-		public TMGApplication(string host, string p)
+		/// <param name="port"></param>
+		public TMGApplication(string host, string port)
 		{
 			// Host and port are only set in the constructors, so an application's identity is
 			// fixed after construction while its options stay editable.
 			Hostname = host;
-			Port = p;
+			Port = port;
 		}
 
 		/// <summary>
 		/// Does the supplied Host and Port match this application?
 		/// </summary>
-		/// <param name="h"></param>
-		/// <param name="p"></param>
+		/// <param name="host"></param>
+		/// <param name="port"></param>
 		/// <returns>true if the supplied parameters match this application</returns>
-		public bool Matches(string h, string p)
+		public bool Matches(string host, string port)
 		{
 			// Host compares ignoring case but port uses exact Equals; for example ("", "443")
 			// matches ("web", "443") and ("other", "443") but not ("web", "80"), while ("web", "")
-			// matches ("WEB", "80"). A null p never equals a non-empty Port.
+			// matches ("WEB", "80"). A null port never equals a non-empty Port.
 			if (string.IsNullOrEmpty(Hostname))
 			{
 				// empty hostname, so the test is only against port
-				return string.IsNullOrEmpty(Port) || Port.Equals(p);
+				return string.IsNullOrEmpty(Port) || Port.Equals(port);
 			}
 			else
 			{
 				// not empty hostname, so the test is against hostname
-				if (string.Compare(Hostname, h, StringComparison.OrdinalIgnoreCase) != 0)
+				if (string.Compare(Hostname, host, StringComparison.OrdinalIgnoreCase) != 0)
 				{
 					return false;
 				}
 				else
 				{
 					// test is against port
-					return string.IsNullOrEmpty(Port) || Port.Equals(p);
+					return string.IsNullOrEmpty(Port) || Port.Equals(port);
 				}
 			}
 		}
