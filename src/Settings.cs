@@ -376,7 +376,7 @@ namespace TMGConfiguration
         /// </summary>
         private static int BoolToInt(bool value)
         {
-            return value ? (1) : (0);
+            return value ? 1 : 0;
         }
 
         private static void SetDefaults()
@@ -393,7 +393,7 @@ namespace TMGConfiguration
                 key.SetValue(SERVER_KEY, SERVER_DEFAULT, RegistryValueKind.String);
                 key.SetValue(PORT_KEY, PORT_DEFAULT, RegistryValueKind.DWord);
                 key.SetValue(CONTEXT_KEY, CONTEXT_DEFAULT, RegistryValueKind.String);
-                key.SetValue(SSL_KEY, 1, RegistryValueKind.DWord);
+                key.SetValue(SSL_KEY, Settings.BoolToInt(SSL_DEFAULT), RegistryValueKind.DWord);
                 key.SetValue(SELF_SIGNED_KEY, Settings.BoolToInt(SELF_SIGNED_DEFAULT), RegistryValueKind.DWord);
                 key.SetValue(SECRET_KEY, SECRET_DEFAULT, RegistryValueKind.String);
                 key.SetValue(AUTHENTICATE_KEY, Settings.BoolToInt(AUTHENTICATE_DEFAULT), RegistryValueKind.DWord);
