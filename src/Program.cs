@@ -131,7 +131,7 @@ namespace TMGConfiguration
 					// attempt, so the administrator is asked whether to keep waiting.
 					serviceRespondsOk = ServiceHandler.RestartFirewallService();
 				}
-				catch (System.ServiceProcess.TimeoutException tex)
+				catch (System.ServiceProcess.TimeoutException)
 				{
 					serviceRespondsOk = false;
 				}
@@ -163,7 +163,7 @@ namespace TMGConfiguration
 							? ServiceHandler.StartFirewallService()
 							: ServiceHandler.WaitForStatus(ServiceControllerStatus.Running, ServiceHandler.DEFAULT_START_DELAY);
 					}
-					catch (System.ServiceProcess.TimeoutException tex)
+					catch (System.ServiceProcess.TimeoutException)
 					{
 						serviceRespondsOk = false;
 					}

@@ -33,7 +33,7 @@ namespace TMGConfiguration
 				ServiceControllerStatus status = sc.Status;
 				return sc;
 			}
-			catch (ArgumentException aex)
+			catch (ArgumentException)
 			{
 				// service does not exist
 				return null;
